@@ -142,15 +142,13 @@ public class Scene_2 : MonoBehaviour
 		GameObject.Find("ind_1").transform.position=new Vector2(1.52f,-0.79f);
 		
 	}
-	/// <summary>
-	/// Unlike the others, this one leaves the ind_1 indicator where it is.
-	/// </summary>
 	void add_drag_to_mixining_6()
 	{
 		GameObject.Find("mix_i_6").AddComponent<Mixing_drag>();
 		iTween.ScaleTo(GameObject.Find("bowl"),iTween.Hash("scale",new Vector3(0.8f,0.8f,1f),"time",0.5f,"easetype",iTween.EaseType.easeOutBack));
 		iTween.ScaleTo(GameObject.Find("mix_i_6"),iTween.Hash("scale",new Vector3(1f,1f,1f),"time",0.4f,"easetype",iTween.EaseType.linear));
 		GameObject.Find("bowl").transform.position=new Vector2(-1.13f,-2.61f);
+		GameObject.Find("ind_1").transform.position=new Vector2(1.52f,-0.79f);
 		
 
 		
@@ -329,7 +327,7 @@ public class Scene_2 : MonoBehaviour
 		iTween.MoveTo(GameObject.Find("egg_1"),iTween.Hash("x",-1.77f,"y",-0.75f,"time",0.2f,"islocal",true,"easetype",iTween.EaseType.linear));
 		iTween.MoveTo(GameObject.Find("egg_2"),iTween.Hash("x",-0.927f,"y",-0.91f,"time",0.2f,"islocal",true,"easetype",iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("egg_1"),iTween.Hash("z",3.01f,"time",0.3f));
-		iTween.RotateTo(GameObject.Find("egg_1"),iTween.Hash("z",7f,"time",0.3f));
+		iTween.RotateTo(GameObject.Find("egg_2"),iTween.Hash("z",7f,"time",0.3f));
 		// Parenting the yolk to the bowl makes its later local move and the blender fade follow
 		// the bowl's transform.
 		GameObject.Find("egg_layer").transform.parent=GameObject.Find("bowl").transform;
