@@ -51,10 +51,7 @@ public static class Host
 				Console.WriteLine("usage: click X Y");
 				break;
 			}
-			Engine.Press(null, new Vector3(numbers[0], numbers[1], 0f));
-			Engine.Frame();
-			Engine.Release();
-			Engine.Frame();
+			Drag(null, new Vector3(numbers[0], numbers[1], 0f), new float[0]);
 			break;
 		case "key":
 			if(words.Length != 2 || !Enum.TryParse(words[1], out key) || !Enum.IsDefined(typeof(KeyCode), key))
@@ -85,7 +82,7 @@ public static class Host
 		else if(command == "show")
 			Console.WriteLine(Engine.Describe(go));
 		else
-			Drag(go, points);
+			Drag(go, go.transform.position, points);
 	}
 
 	static float[] Numbers(string[] words, int from)
@@ -98,12 +95,11 @@ public static class Host
 	}
 
 	/// <summary>
-	/// Presses on the object where it is, moves to each point in steps of at most 0.1, one frame a
-	/// step, and releases; with no points it is a tap.
+	/// Presses on the object (or on none) at that point, moves to each point in steps of at most
+	/// 0.1, one frame a step, and releases; with no points it is a tap.
 	/// </summary>
-	static void Drag(GameObject go, float[] points)
+	static void Drag(GameObject go, Vector3 at, float[] points)
 	{
-		Vector3 at = go.transform.position;
 		at.z = 0f;
 		Engine.Press(go, at);
 		Engine.Frame();

@@ -72,6 +72,11 @@ public class iTween
 		return args.ContainsKey(key) ? Convert.ToSingle(args[key]) : otherwise;
 	}
 
+	bool Local
+	{
+		get { return args.ContainsKey("islocal") && (bool)args["islocal"]; }
+	}
+
 	Vector3 Value
 	{
 		get
@@ -80,7 +85,7 @@ public class iTween
 			if(kind == "scale")
 				return t.localScale;
 			if(kind == "move")
-				return args.ContainsKey("islocal") && (bool)args["islocal"] ? t.localPosition : t.position;
+				return Local ? t.localPosition : t.position;
 			return t.eulerAngles;
 		}
 		set
@@ -88,7 +93,7 @@ public class iTween
 			Transform t = target.transform;
 			if(kind == "scale")
 				t.localScale = value;
-			else if(kind == "move" && args.ContainsKey("islocal") && (bool)args["islocal"])
+			else if(kind == "move" && Local)
 				t.localPosition = value;
 			else if(kind == "move")
 				t.position = value;
