@@ -34,13 +34,16 @@ public class RollingTests
 	}
 
 	[Fact]
-	public void DoughDropsOnlyOnTheTrayAndRollingNeedsBothBands()
+	public void DoughDropsOnlyOnTheTrayAndRollingNeedsThePinOnAndBothBands()
 	{
 		Session game = Dough();
 		game.Play("drag Dough 3 -2", "wait 0.6");
 		Assert.Contains("Dough: position (0, 1.17) scale (1, 1)", game.Show("Dough"));
 		Assert.Contains("scale (0.8, 0.8)", game.Show("wood_bord"));
-		game.Play("drag Dough 0 -2.3", "wait 1.1");
+		string early = game.Play("drag Dough 0 -2.3", "drag Rolling 0 -2.55 0 -2 0 -2.55 0 -2 0 -2.55 0 -2", "wait 1");
+		Assert.DoesNotContain("Gud_job", early);
+		Assert.Contains("scale (1.7, 1.7) rotation 0 sprite dough-before-rolling-1", game.Show("mix"));
+		Assert.Contains("next: position (0, 0)", game.Show("next"));
 		string text = game.Play("drag Rolling 0 -2.6 0 -2.35 0 -2.6 0 -2.35 0 -2.6");
 		Assert.Equal(2, Session.Count(text, "sound: Rolling_sound"));
 	}

@@ -73,7 +73,7 @@ namespace UnityEngine
 		// Input for the next frame: a press on an object (or on none), moves, a release, a held key.
 		public static void Press(GameObject go, Vector3 point)
 		{
-			input.Add(() => { Input.mousePosition = point; Input.down = true; pressed = go; Mouse("OnMouseDown"); });
+			input.Add(() => { Input.mousePosition = point; Input.down = true; pressed = Touchable(go) ? go : null; Mouse("OnMouseDown"); });
 		}
 
 		public static void Move(Vector3 point)
