@@ -39,9 +39,7 @@ public class Scene_2 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-			// GetKey stays true while the key is held, so this can request the load on several
-			// frames before the scene changes.
-			if(Input.GetKey(KeyCode.Escape))
+			if(Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel("Scene_1");
 			}

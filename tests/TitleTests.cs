@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +19,14 @@ public class TitleTests
 		Assert.Contains("scene: Scene_2\nscene: Scene_1", text);
 		Assert.DoesNotContain("sound: bg_sound", text);
 		Assert.Contains("position (0, 0)", game.Show("bg_sound"));
+		game.Reach(6);
+		for(int scene = 6; scene > 1; scene--)
+		{
+			game.Play("wait 0.5");
+			text = game.Hold(KeyCode.Escape, 3);
+			Assert.Single(Regex.Matches(text, "scene: "));
+			Assert.Contains("scene: Scene_" + (scene - 1), text);
+		}
 	}
 
 	[Fact]

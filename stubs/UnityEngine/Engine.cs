@@ -47,6 +47,7 @@ namespace UnityEngine
 			frame = 0;
 			Input.down = false;
 			Input.held.Clear();
+			Input.before.Clear();
 			Input.mousePosition = new Vector3(0f, 0f, 0f);
 			Screen.showCursor = true;
 		}
@@ -147,6 +148,7 @@ namespace UnityEngine
 				Build(name);
 			}
 			Input.down = false;
+			Input.before = new List<KeyCode>(Input.held);
 			Input.held.Clear();
 		}
 

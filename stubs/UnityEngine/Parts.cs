@@ -69,6 +69,7 @@ namespace UnityEngine
 	{
 		internal static bool down;
 		internal static List<KeyCode> held = new List<KeyCode>();
+		internal static List<KeyCode> before = new List<KeyCode>();
 
 		public static Vector3 mousePosition { get; internal set; }
 
@@ -80,9 +81,12 @@ namespace UnityEngine
 			return button == 0 && down;
 		}
 
-		public static bool GetKey(KeyCode key)
+		/// <summary>
+		/// True in the first frame the key is held, not in the frames that follow while it stays down.
+		/// </summary>
+		public static bool GetKeyDown(KeyCode key)
 		{
-			return held.Contains(key);
+			return held.Contains(key) && !before.Contains(key);
 		}
 	}
 
