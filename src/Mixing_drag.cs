@@ -335,4 +335,14 @@ public class Mixing_drag : MonoBehaviour
 			GameObject.Find ("ind_2").transform.position = new Vector2(-11.4f,-2.65f);
 		}
 	}
+
+	void OnDestroy()			// a drop removes this script mid-drag and OnMouseUp never comes, so the drag ends here
+	{
+		if(!Screen.showCursor){
+			Screen.showCursor = true;
+			if(this.ActionUpEvent != null){
+				this.ActionUpEvent();
+			}
+		}
+	}
 }

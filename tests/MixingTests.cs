@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class MixingTests
@@ -20,6 +21,7 @@ public class MixingTests
 		{
 			Assert.Contains("mix_i_" + i + ": position (1.47, 0)", game.Show("mix_i_" + i));
 			string text = game.Play("drag mix_i_" + i + " -1 -2", "wait 6.5");
+			Assert.True(Screen.showCursor);
 			foreach(string line in pours[i - 1])
 				Assert.Contains(line, text);
 			Assert.Contains(i == 5 ? "sprite EmptyObj" : "position (7,", game.Show("mix_i_" + i));

@@ -250,13 +250,17 @@ namespace UnityEngine
 			Component c = o as Component;
 			if(c != null)
 			{
+				Send(c, "OnDestroy");
 				c.gameObject.components.Remove(c);
 				return;
 			}
 			GameObject go = (GameObject)o;
 			objects.Remove(go);
 			foreach(Component part in go.components)
+			{
 				part.destroyed = true;
+				Send(part, "OnDestroy");
+			}
 			foreach(Transform child in go.transform.children.ToArray())
 				Kill(child.gameObject);
 			go.transform.parent = null;
