@@ -79,6 +79,7 @@ public class Scene_2 : MonoBehaviour
 							GameObject.Find("Gud_job").audio.Play();
 							GameObject.Find("particle_1").particleSystem.Play();
 							GameObject.Find("blender_pouring").audio.Stop();
+							break;
 						}
 					
 					}
