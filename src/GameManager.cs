@@ -8,7 +8,7 @@ public class GameManager
 {
 	private static GameManager instance = null;
 	public bool b_machine=false;
-	public Vector3 is_old_position;
+	public Vector3 old_position;
 	public bool rolling_reck_1=false;
 	public bool rolling_reck_2=false;
 	public bool rolling_cntrl_2=false;

@@ -37,7 +37,7 @@ public class Mixing_drag : MonoBehaviour
 
 		// A single shared slot: OnMouseUp snaps whatever object was released back to this
 		// position, so only one object can be dragged at a time.
-		GameManager.Instance.is_old_position = gameObject.transform.position;             // old position lock
+		GameManager.Instance.old_position = gameObject.transform.position;             // old position lock
 
 		if(this.gameObject.transform.tag == "Mixing")	{				//flour,,,oil
 			
@@ -309,7 +309,7 @@ public class Mixing_drag : MonoBehaviour
 
 		// Every released object returns to where it was grabbed; objects that were dropped into
 		// place have already lost this component and never get here.
-		gameObject.transform.position = GameManager.Instance.is_old_position; 			// old position
+		gameObject.transform.position = GameManager.Instance.old_position; 			// old position
 		
 		//indicator
 		
