@@ -132,9 +132,9 @@ public class items_script : MonoBehaviour {
 	/// Value n spawns striker[n - 1] under "strikes", so the array needs at least n entries. Each
 	/// call adds a new topping, and earlier ones stay.
 	/// </summary>
-	public void change_strikers(int strilers)
+	public void change_strikers(int strikers)
 	{
-		switch(strilers)
+		switch(strikers)
 		{
 		case 1:
 		GameObject strik = (GameObject) Instantiate(striker[0]);
