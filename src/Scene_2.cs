@@ -413,10 +413,10 @@ public class Scene_2 : MonoBehaviour
 	{
 		// The half-second wait keeps the blender button from taking a press while the blender is
 		// still settling in.
-		StartCoroutine("en_eble");
+		StartCoroutine("enable_machine_button");
 	}
 	
-	IEnumerator en_eble()
+	IEnumerator enable_machine_button()
 	{
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("mix_i_8").GetComponent<tk2dButton>().enabled=true;
