@@ -51,9 +51,9 @@ public class Scene_2 : MonoBehaviour
 			{
 				for(int i=1;i<=5;i++)
 				{
-					// Each enabled frame runs this body five times, so alpha moves 5 × 0.005 =
-					// 0.025 per frame per sprite: layer_1 to layer_5 and egg_layer fade out while
-					// layer_6 fades in, and from full alpha the swap takes about 40 frames.
+					// Each enabled frame runs this body five times: layer_1 to layer_5 each fade by
+					// 0.005 once, while layer_6 fades in and egg_layer out by 5 × 0.005 = 0.025, so
+					// from full alpha layer_6 is shown after 40 frames and layer_1 gone after 200.
 					GameObject.Find("layer_"+i).GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("layer_"+i).GetComponent<tk2dSprite>().color.a-0.005f);
 					GameObject.Find("layer_6").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("layer_6").GetComponent<tk2dSprite>().color.a+0.005f);
 					GameObject.Find("egg_layer").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,GameObject.Find("egg_layer").GetComponent<tk2dSprite>().color.a-0.005f);
