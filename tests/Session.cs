@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using UnityEngine;
 using Xunit;
 
 // The engine's and the game's state is static: tests run one at a time.
@@ -42,20 +41,6 @@ public class Session
 			text += Play("tap next", "wait 1.1");
 		Assert.Contains("scene: Scene_" + scene, text);
 		return text;
-	}
-
-	/// <summary>
-	/// Holds the key down for that many frames in a row, as a player's press lasts.
-	/// </summary>
-	public string Hold(KeyCode key, int frames)
-	{
-		int from = output.GetStringBuilder().Length;
-		for(int i = 0; i < frames; i++)
-		{
-			Engine.Hold(key);
-			Engine.Frame();
-		}
-		return output.ToString().Substring(from);
 	}
 
 	public string Show(string name)

@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using UnityEngine;
 using Xunit;
 
 public class TitleTests
@@ -23,7 +22,7 @@ public class TitleTests
 		for(int scene = 6; scene > 1; scene--)
 		{
 			game.Play("wait 0.5");
-			text = game.Hold(KeyCode.Escape, 3);
+			text = game.Play("key Escape", "key Escape", "key Escape");
 			Assert.Single(Regex.Matches(text, "scene: "));
 			Assert.Contains("scene: Scene_" + (scene - 1), text);
 		}
